@@ -1,0 +1,143 @@
+using System.Diagnostics;
+using System.Resources;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Markup;
+using System.Windows.Navigation;
+using Microsoft.Phone.Controls;
+using Microsoft.Phone.Shell;
+namespace StopAIDS
+{
+public partial class App : Application
+{
+/// <summary>
+/// A static ViewModel used by the views to bind against.
+/// </summary>
+/// <returns>The MainViewModel object.</returns>
+private static MainViewModel viewModel = null;
+/// <summary>
+/// Both pages share this single instance, so DetailsPage indexes the same Items list that MainPage
+/// shows.
+/// </summary>
+public static MainViewModel ViewModel
+{
+get
+{
+// Delay creation of the view model until necessary
+if (viewModel == null)
+viewModel = new MainViewModel();
+// Creation is lazy and unlocked; it is only ever touched from the UI thread in the shown code.
+return viewModel;
+}
+}
+/// <summary>
+/// Provides easy access to the root frame of the Phone Application.
+/// </summary>
+/// <returns>The root frame of the Phone Application.</returns>
+public PhoneApplicationFrame RootFrame { get; private set; }
+
+/// <summary>
+/// Constructor for the Application object.
+/// </summary>
+public App()
+{
+// Global handler for uncaught exceptions.
+UnhandledException += Application_UnhandledException;
+
+// Standard Silverlight initialization
+InitializeComponent();
+
+// Phone-specific initialization
+InitializePhoneApplication();
+// Show graphics profiling information while debugging.
+if (Debugger.IsAttached)
+{
+// Display the current frame rate counters.
+Application.Current.Host.Settings.EnableFrameRateCounter = true;
+// Prevent the screen from turning off while under the debugger by disabling
+// the application's idle detection.
+// Caution:- Use this under debug mode only. Application that disables user idle detection will continue to run
+// and consume battery power when the user is not using the phone.
+PhoneApplicationService.Current.UserIdleDetectionMode = IdleDetectionMode.Disabled;
+}
+}
+// Code to execute when the application is launching (eg, from Start)
+// This code will not execute when the application is reactivated
+private void Application_Launching(object sender, LaunchingEventArgs e)
+{
+}
+// Code to execute when the application is activated (brought to foreground)
+// This code will not execute when the application is first launched
+private void Application_Activated(object sender, ActivatedEventArgs e)
+{
+// Ensure that required application state is restored here
+if (!App.ViewModel.IsDataLoaded)
+{
+// After activation the static view model may hold no data, so Items is refilled here; IsDataLoaded
+// keeps this from doubling the list when the data survived.
+App.ViewModel.LoadData();
+}
+}
+// Code to execute when the application is deactivated (sent to background)
+// This code will not execute when the application is closing
+private void Application_Deactivated(object sender, DeactivatedEventArgs e)
+{
+}
+// Code to execute when the application is closing (eg, user hit Back)
+// This code will not execute when the application is deactivated
+private void Application_Closing(object sender, ClosingEventArgs e)
+{
+}
+// Code to execute if a navigation fails
+private void RootFrame_NavigationFailed(object sender, NavigationFailedEventArgs e)
+{
+// Without a debugger a failed navigation is ignored here and nothing is shown to the user.
+if (System.Diagnostics.Debugger.IsAttached)
+{
+// A navigation has failed; break into the debugger
+System.Diagnostics.Debugger.Break();
+}
+}
+// Code to execute on Unhandled Exceptions
+private void Application_UnhandledException(object sender, ApplicationUnhandledExceptionEventArgs e)
+{
+// e.Handled is never set, so outside the debugger an unhandled exception still ends the app.
+if (System.Diagnostics.Debugger.IsAttached)
+{
+// An unhandled exception has occurred; break into the debugger
+System.Diagnostics.Debugger.Break();
+}
+}
+/// <summary>
+/// This runs once from the constructor; the flag guards against a second call creating another
+/// frame.
+/// </summary>
+private void InitializePhoneApplication()
+{
+if (phoneApplicationInitialized)
+return;
+// Create the frame but don't set it as RootVisual yet; this allows the splash
+// screen to remain active until the application is ready to render.
+RootFrame = new PhoneApplicationFrame();
+// RootVisual is set only after the first navigation completes, so the splash screen stays up until
+// a page can render.
+RootFrame.Navigated += CompleteInitializePhoneApplication;
+// Handle navigation failures
+RootFrame.NavigationFailed += RootFrame_NavigationFailed;
+
+// This is set only after the handlers are attached, so a repeat call returns before adding them
+// twice.
+phoneApplicationInitialized = true;
+}
+// Do not add any additional code to this method
+private void CompleteInitializePhoneApplication(object sender, NavigationEventArgs e)
+{
+// Set the root visual to allow the application to render
+if (RootVisual != RootFrame)
+RootVisual = RootFrame;
+// Remove this handler since it is no longer needed
+RootFrame.Navigated -= CompleteInitializePhoneApplication;
+}
+private bool phoneApplicationInitialized = false;
+}
+}

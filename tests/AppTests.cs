@@ -9,6 +9,9 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 namespace StopAIDS.Tests
 {
+/// <summary>
+/// The app's jobs, run through App on the stand-in phone.
+/// </summary>
 public class AppTests
 {
 // Runs a new App on the stand-in phone as example/ does, and returns the screens it showed.
@@ -22,6 +25,9 @@ private static string[] Topics(string screen)
 {
 return screen.Split(Environment.NewLine).Where(line => line.Length > 0 && char.IsDigit(line[0])).ToArray();
 }
+/// <summary>
+/// Launching shows the titles and the nine topics in LoadData's order.
+/// </summary>
 [Fact]
 public void LaunchShowsTheNineTopicsInOrder()
 {
@@ -29,6 +35,9 @@ string screen = Run("").Single();
 Assert.StartsWith("STOP AIDS" + Environment.NewLine + "prevention" + Environment.NewLine + "0 Understanding HIV" + Environment.NewLine + "  HIV = Virus which causes AIDS", screen);
 Assert.Equal(new[] { "0 Understanding HIV", "1 Safe Sex and HIV", "2 Drug Use and HIV", "3 Pregnancy and HIV", "4 Blood Contact", "5 Call your doctor if:", "6 Questions from Users", "7 About / Copyright", "8 Help" }, Topics(screen));
 }
+/// <summary>
+/// A tapped topic shows its title and text; Back shows the nine topics, the selection cleared.
+/// </summary>
 [Fact]
 public void TappingATopicShowsItsTextAndBackShowsTheListAgain()
 {
@@ -40,6 +49,9 @@ Assert.Contains("in email from users of this program.\n(you can email", screens[
 Assert.Equal(9, Topics(screens[2]).Length);
 Assert.Equal(screens[1], screens[3]);
 }
+/// <summary>
+/// Back on the topic list raises Closing and ends the run.
+/// </summary>
 [Fact]
 public void BackOnTheTopicListClosesTheApp()
 {
@@ -51,6 +63,9 @@ Emulator.Run(app, "/MainPage.xaml", new StringReader("back\n0\n"), screen);
 Assert.Equal(1, closing);
 Assert.Single(screen.ToString().Split("----", StringSplitOptions.RemoveEmptyEntries));
 }
+/// <summary>
+/// Setting an item's line to the value it has raises nothing.
+/// </summary>
 [Fact]
 public void ItemRaisesPropertyChangedOnlyOnARealChange()
 {
@@ -63,11 +78,17 @@ item.LineThree = "text";
 item.LineThree = "text";
 Assert.Equal(2, changes);
 }
+/// <summary>
+/// DetailsPage opened with no selectedItem keeps the DataContext it had: none.
+/// </summary>
 [Fact]
 public void DetailsPageWithoutSelectedItemBindsNothing()
 {
 Assert.Equal(new[] { "STOP AIDS", "", "", "" }, Run("", "/DetailsPage.xaml").Single().Split(Environment.NewLine));
 }
+/// <summary>
+/// After Start, the next run shows the topic that was on top, and Back the list.
+/// </summary>
 [Fact]
 public void StartThenReopeningResumesOnTheTopicWithTheListBehindIt()
 {

@@ -28,10 +28,10 @@ Type type = target.GetType();
 foreach (XAttribute attribute in element.Attributes())
 {
 string name = attribute.Name.LocalName, value = attribute.Value;
-EventInfo handled = type.GetEvent(name);
-PropertyInfo property = type.GetProperty(name);
 if (attribute.IsNamespaceDeclaration || name.Contains('.'))
 continue;
+EventInfo handled = type.GetEvent(name);
+PropertyInfo property = type.GetProperty(name);
 if (handled != null)
 handled.AddEventHandler(target, Delegate.CreateDelegate(handled.EventHandlerType, owner, value));
 else if (value.StartsWith("{Binding"))

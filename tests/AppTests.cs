@@ -19,7 +19,11 @@ private static string[] Run(string keys, string firstPage = "/MainPage.xaml")
 {
 StringWriter screen = new StringWriter();
 Emulator.Run(new App(), firstPage, new StringReader(keys), screen);
-return screen.ToString().Split("----" + Environment.NewLine, StringSplitOptions.RemoveEmptyEntries);
+return Screens(screen.ToString());
+}
+private static string[] Screens(string output)
+{
+return output.Split("----" + Environment.NewLine, StringSplitOptions.RemoveEmptyEntries);
 }
 private static string[] Topics(string screen)
 {
@@ -61,7 +65,7 @@ PhoneApplicationService.Current.Closing += (sender, e) => closing++;
 StringWriter screen = new StringWriter();
 Emulator.Run(app, "/MainPage.xaml", new StringReader("back\n0\n"), screen);
 Assert.Equal(1, closing);
-Assert.Single(screen.ToString().Split("----", StringSplitOptions.RemoveEmptyEntries));
+Assert.Single(Screens(screen.ToString()));
 }
 /// <summary>
 /// Setting an item's line to the value it has raises nothing.
@@ -96,7 +100,7 @@ public void StartThenReopeningResumesOnTheTopicWithTheListBehindIt()
 string first = Example("2\nstart\n");
 string second = Example("back\n");
 Assert.Contains("Drug Use and HIV", first);
-string[] screens = second.Split("----" + Environment.NewLine, StringSplitOptions.RemoveEmptyEntries);
+string[] screens = Screens(second);
 Assert.Equal(2, screens.Length);
 Assert.StartsWith("STOP AIDS" + Environment.NewLine + "Drug Use and HIV" + Environment.NewLine + "Using drugs increases your HIV risk.", screens[0]);
 Assert.Equal(9, Topics(screens[1]).Length);

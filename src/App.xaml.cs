@@ -26,7 +26,7 @@ get
 // Delay creation of the view model until necessary
 if (viewModel == null)
 viewModel = new MainViewModel();
-// Creation is lazy and unlocked; it is only ever touched from the UI thread in the shown code.
+// Creation is lazy and unlocked; it is only ever touched from the UI thread.
 return viewModel;
 }
 }

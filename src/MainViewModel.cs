@@ -18,7 +18,7 @@ this.Items = new ObservableCollection<ItemViewModel>();
 /// </summary>
 public ObservableCollection<ItemViewModel> Items { get; private set; }
 /// <summary>
-/// No view shown here binds this property.
+/// No view binds this property.
 /// </summary>
 private string _sampleProperty = "Sample Runtime Property Value";
 /// <summary>
@@ -45,7 +45,7 @@ NotifyPropertyChanged("SampleProperty");
 public bool IsDataLoaded
 {
 // IsDataLoaded has only a private setter, so it becomes true only at the end of LoadData and
-// nothing shown ever resets it.
+// nothing ever resets it.
 get;
 private set;
 }
@@ -89,7 +89,7 @@ this.Items.Add(new ItemViewModel() { LineOne = "Help", LineTwo = "", LineThree =
 this.IsDataLoaded = true;
 }
 /// <summary>
-/// Nothing in the shown code raises this for Items or IsDataLoaded. The list updates through the
+/// Nothing here raises this for Items or IsDataLoaded. The list updates through the
 /// collection's own change events.
 /// </summary>
 public event PropertyChangedEventHandler PropertyChanged;

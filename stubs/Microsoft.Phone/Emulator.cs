@@ -93,8 +93,8 @@ return element as ListBox ?? element.Children.Select(List).FirstOrDefault(list =
 private static IEnumerable<string> Lines(FrameworkElement element)
 {
 ListBox list = element as ListBox;
-if (element is TextBlock)
-return new[] { ((TextBlock)element).Text };
+if (element is TextBlock block)
+return new[] { block.Text };
 if (list == null)
 return element.Children.SelectMany(Lines);
 return list.ItemsSource.Cast<object>().SelectMany((item, index) =>
